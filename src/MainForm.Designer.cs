@@ -55,6 +55,7 @@ namespace GreenCalculator
             this.monitorBtn = new GreenCalculator.views.btn.RoundButton();
             this.roundButton2 = new GreenCalculator.views.btn.RoundButton();
             this.scopeCombo = new GreenCalculator.views.RoundComboBox();
+            this.btnCarbonCalculator = new System.Windows.Forms.Button();
             this.flowLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.chart1)).BeginInit();
             this.SuspendLayout();
@@ -555,12 +556,24 @@ namespace GreenCalculator
             this.scopeCombo.TabIndex = 60;
             this.scopeCombo.SelectedIndexChanged += new System.EventHandler(this.scopeCombo_SelectedIndexChanged);
             // 
+            // btnCarbonCalculator
+            // 
+            this.btnCarbonCalculator.Font = new System.Drawing.Font("新細明體", 9F, System.Drawing.FontStyle.Bold);
+            this.btnCarbonCalculator.Location = new System.Drawing.Point(1009, 562);
+            this.btnCarbonCalculator.Name = "btnCarbonCalculator";
+            this.btnCarbonCalculator.Size = new System.Drawing.Size(196, 36);
+            this.btnCarbonCalculator.TabIndex = 61;
+            this.btnCarbonCalculator.Text = "檢測設定";
+            this.btnCarbonCalculator.UseVisualStyleBackColor = true;
+            this.btnCarbonCalculator.Click += new System.EventHandler(this.BtnCarbonCalculator_Click);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(253, 253, 253);
             this.ClientSize = new System.Drawing.Size(1236, 755);
+            this.Controls.Add(this.btnCarbonCalculator);
             this.Controls.Add(this.scopeCombo);
             this.Controls.Add(this.mValLabel);
             this.Controls.Add(this.label13);
@@ -593,6 +606,7 @@ namespace GreenCalculator
             this.Controls.Add(this.label1);
             this.Name = "MainForm";
             this.Text = "綠色計算機";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.flowLayoutPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.chart1)).EndInit();

@@ -50,10 +50,39 @@ namespace GreenCalculator
         private string startedAt = ""; //啟動時間
         private string endedAt = ""; //結束時間
 
+        private SettingsForm settingsForm; //檢測設定視窗，只建立一次以保留其取得的數值
+        private string runApp; //由檢測設定開啟時的檢測程式，null 表示首頁
+        private string runCpuModel = "";
+        private string runComModel = "";
+        private string runScope = "";
+        private string runPeriod = "";
+
         public MainForm()
         {
             AutoScaleMode = AutoScaleMode.None;
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 由檢測設定視窗開啟的檢測視窗：使用設定視窗取得的數值，載入後直接開始監控
+        /// </summary>
+        public MainForm(MainForm homeForm, string app, string cpuModel, string comModel, string scope, string period,
+            double cIntensity, string dataTime, double embedded, double cpuEmbedded, double finalEmbedded,
+            double lifeTime, double tdp, double averageW) : this()
+        {
+            runApp = app;
+            runCpuModel = cpuModel;
+            runComModel = comModel;
+            runScope = scope;
+            runPeriod = period;
+            carbonIntensityHour = cIntensity;
+            providerUpdatedAt = dataTime;
+            this.embedded = embedded;
+            this.cpuEmbedded = cpuEmbedded;
+            this.finalEmbedded = finalEmbedded;
+            this.lifeTime = lifeTime;
+            this.tdp = tdp;
+            this.averageW = averageW;
         }
 
         /// <summary>
@@ -64,10 +93,49 @@ namespace GreenCalculator
         private void MainForm_Load(object sender, EventArgs e)
         {
             InitViews();
-            GetFootprintData();
-            GetCarbonIntensity();
+            if (runApp == null)
+            {
+                GetFootprintData();
+                GetCarbonIntensity();
+            }
+            else
+            {
+                StartRun();
+            }
             // Clears focus when the chart gets it, so it never keeps keyboard focus.
             chart1.GotFocus += (s, ee) => this.ActiveControl = null;
+        }
+
+        /// <summary>
+        /// 檢測視窗：顯示設定視窗給的數值，選好程式、範圍與時長後開始監控
+        /// </summary>
+        private void StartRun()
+        {
+            cpuModelLabel.Text = runCpuModel;
+            comLabel.Text = runComModel;
+            tsValLabel.Text = $"1小時 / {lifeTime}年";
+            iValLabel.Text = "0.474 kgCO2 / kWh";//碳強度
+            iValHourLabel.Text = $"{carbonIntensityHour} kgCO2 / kWh";
+            // scopeCombo_SelectedIndexChanged picks finalEmbedded and teValLabel for this scope.
+            scopeCombo.SelectedItem = runScope;
+            monitorPeriodCombo.SelectedItem = runPeriod;
+            // A background process picked with 包含背景程式 is missing from the foreground list.
+            if (!appCombo.Items.Contains(runApp))
+                appCombo.Items.Add(runApp);
+            appCombo.SelectedItem = runApp;
+            btnCarbonCalculator.Visible = false;
+            MonitorBtn_Click(monitorBtn, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 開啟檢測設定視窗並隱藏首頁
+        /// </summary>
+        private void BtnCarbonCalculator_Click(object sender, EventArgs e)
+        {
+            if (settingsForm == null)
+                settingsForm = new SettingsForm(this, cpuModelLabel.Text, comLabel.Text);
+            Hide();
+            settingsForm.Show();
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace GreenCalculator
 {
     public partial class SettingsForm : Form
     {
-        private readonly HomeForm homeForm;
+        private readonly MainForm homeForm;
         private string cpuModel = "";
         private string comModel = "";
         private double carbonIntensityHour = 0.474;
@@ -24,7 +24,7 @@ namespace GreenCalculator
         private double lifeTime = 0;
         private double tdp = 0;
         private double averageW = 0;
-        public SettingsForm(HomeForm homeForm, string cpuModel, string comModel)
+        public SettingsForm(MainForm homeForm, string cpuModel, string comModel)
         {
             InitializeComponent();
             this.homeForm = homeForm;
@@ -112,7 +112,7 @@ namespace GreenCalculator
             // the fixed label instead of a timestamp.
             double cIntensity = textBox1.Text != "" ? double.Parse(textBox1.Text) : carbonIntensityHour;
             string dataTime = textBox1.Text != "" ? "指定排碳系數" : providerUpdatedAt;
-            new RunForm(homeForm, appCombo.Text, cpuModel, comModel, scopeCombo.Text, monitorPeriodCombo.Text, cIntensity, dataTime, embedded, cpuEmbedded, finalEmbedded, lifeTime, tdp, averageW).ShowDialog();
+            new MainForm(homeForm, appCombo.Text, cpuModel, comModel, scopeCombo.Text, monitorPeriodCombo.Text, cIntensity, dataTime, embedded, cpuEmbedded, finalEmbedded, lifeTime, tdp, averageW).ShowDialog();
         }
 
         private void AppCombo_DropDown(object sender, EventArgs e)
