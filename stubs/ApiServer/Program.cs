@@ -35,8 +35,7 @@ namespace ApiServer
         public StandInServer(double carbonIntensity)
         {
             this.carbonIntensity = carbonIntensity;
-            string folder = Path.GetDirectoryName(typeof(StandInServer).Assembly.Location);
-            data = JObject.Parse(File.ReadAllText(Path.Combine(folder, "footprints.json")));
+            data = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "footprints.json")));
             foreach (string url in new[] { ConfigurationManager.AppSettings["BoaviztaApiUrl"].TrimEnd('/'), backendUrl }.Distinct())
                 listener.Prefixes.Add(url + "/");
             listener.Start();

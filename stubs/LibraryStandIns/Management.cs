@@ -1,7 +1,7 @@
 // Stand-in for System.Management (WMI), whose Mono build throws NotImplementedException on every
 // query. It answers a query's WMI class with the instances listed under that class name in a
 // machine-description file: the path in the environment variable GREENCALCULATOR_MACHINE, by
-// default machine.json beside this assembly (a laptop).
+// default machine.json beside the program (a laptop).
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections;
@@ -34,7 +34,7 @@ namespace System.Management
             string className = Regex.Match(query, @"\bFROM\s+(\w+)", RegexOptions.IgnoreCase).Groups[1].Value;
             string path = Environment.GetEnvironmentVariable("GREENCALCULATOR_MACHINE");
             if (string.IsNullOrEmpty(path))
-                path = Path.Combine(Path.GetDirectoryName(typeof(ManagementObjectSearcher).Assembly.Location), "machine.json");
+                path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "machine.json");
 
             var machine = JObject.Parse(File.ReadAllText(path));
             var instances = machine[className] as JArray ?? new JArray();
