@@ -1,7 +1,5 @@
 using ApiServer;
 using GreenCalculator.api.data.response;
-using GreenCalculator.utils;
-using Newtonsoft.Json;
 using System;
 using System.Drawing;
 using System.IO;

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// Windows Forms state is per thread and the stand-in server holds one port: one test at a time.
+// The tests share one UI thread and the stand-in server's one port: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GreenCalculator.Tests
