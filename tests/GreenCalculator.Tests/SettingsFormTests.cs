@@ -20,6 +20,13 @@ namespace GreenCalculator.Tests
             return Application.OpenForms.OfType<SettingsForm>().Single();
         }
 
+        /// <summary>The number a result label shows before its unit.</summary>
+        private static double Number(string label, string unit)
+        {
+            Assert.EndsWith(unit, label);
+            return double.Parse(label.Substring(0, label.Length - unit.Length));
+        }
+
         private static Color ButtonFill(Button button)
         {
             using (var bitmap = new Bitmap(button.Width, button.Height))
@@ -170,18 +177,19 @@ namespace GreenCalculator.Tests
 
                 double average = sent.cpu_avg_percentage;
                 Assert.InRange(average, 1, 100);
-                Assert.Equal($"{average:F2}%", rs);
+                Assert.Equal(average, Number(rs, "%"), 0.01);
                 // 整機 with the local footprint file: 241.63 kgCO2 over 4 years, one hour of it, times RS
                 // (the RS sent is rounded to 5 decimals, hence the tolerances).
                 double expectedM = 241.63 / 35040 * average / 100;
                 Assert.Equal(expectedM, sent.embodied_carbon_emissions, 1e-9);
-                Assert.Equal($"{sent.embodied_carbon_emissions:F10} kg CO₂", m);
+                Assert.Equal(sent.embodied_carbon_emissions, Number(m, " kg CO₂"), 1e-10);
                 Assert.Equal(Math.Round(1.0 / 35040, 12), sent.device_total_lifespan_hours);
                 // 60 one-second samples scaled to one hour: TDP × RS × I per hour, in kg, plus M.
                 Assert.Equal(15 * average / 100 / 1000 * 0.474 + expectedM, sent.emissions_moea, 1e-8);
                 Assert.Equal(15 * average / 100 / 1000 * 0.509 + expectedM, sent.emissions_emaps, 1e-8);
-                Assert.Equal($"{sent.emissions_moea:F11} kg CO₂ / hr", total);
-                Assert.Equal($"{sent.emissions_moea - sent.embodied_carbon_emissions:F10} kg CO₂", o);
+                // The labels show the unrounded values, the request carries them rounded to 12 places.
+                Assert.Equal(sent.emissions_moea, Number(total, " kg CO₂ / hr"), 1e-11);
+                Assert.Equal(sent.emissions_moea - sent.embodied_carbon_emissions, Number(o, " kg CO₂"), 1e-10);
                 Assert.Equal(60, steps);
                 Assert.StartsWith("E = 15W × ", firstStep);
             }
