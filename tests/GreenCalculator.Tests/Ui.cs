@@ -89,8 +89,7 @@ namespace GreenCalculator.Tests
     }
 
     /// <summary>
-    /// The test's own process, kept busy by a thread of its own. Mono reads the CPU time of its own
-    /// process only: for any other it gives 0.
+    /// The test's own process, kept busy by a thread of its own.
     /// </summary>
     sealed class OwnProcess : IDisposable
     {
