@@ -278,7 +278,8 @@ namespace GreenCalculator
             InitializeChart("秒");
 
             // Only battery hardware is enabled. Open must be called before ShowBatteryHealth reads
-            // the sensors.
+            // the sensors; the one opened by an earlier call (StopMonitor) is closed first.
+            batteryComputer?.Close();
             batteryComputer = new Computer
             {
                 IsBatteryEnabled = true
@@ -338,8 +339,9 @@ namespace GreenCalculator
             chart1.Series.Clear();
             if (unit.Equals("30分鐘") || unit.Equals("60分鐘"))
             {
-                chart1.ChartAreas[0].AxisX.Title = "時間 (分鐘)";
-                chart1.ChartAreas[0].AxisX.MajorGrid.Interval = 1; // 整數分鐘格線
+                // 資料點以經過的秒數繪製，30、60分鐘亦同
+                chart1.ChartAreas[0].AxisX.Title = "時間 (秒)";
+                chart1.ChartAreas[0].AxisX.MajorGrid.Interval = 1; // 整數秒格線
                 chart1.ChartAreas[0].AxisX.LabelStyle.Format = "0";
                 
 
@@ -414,7 +416,8 @@ namespace GreenCalculator
         private void SetAppCombo()
         {
             // 取得所有有顯示在當前桌面的應用程式
-            var desktopApps = Process.GetProcesses()
+            var processes = Process.GetProcesses();
+            var desktopApps = processes
                 .Where(p => !string.IsNullOrEmpty(p.MainWindowTitle) && p.MainWindowHandle != IntPtr.Zero)
                 .OrderBy(p => p.ProcessName)
                 .ToList();
@@ -424,6 +427,7 @@ namespace GreenCalculator
             {
                 appCombo.Items.Add($"{app.ProcessName} ({app.MainWindowTitle})");
             }
+            foreach (var p in processes) p.Dispose();
 
             // 預設選第一個
             if (appCombo.Items.Count > 0)
@@ -582,6 +586,9 @@ namespace GreenCalculator
 
             if (processes.Length == 0)
             {
+                progressTimer.Stop();
+                monitorProgressBar.Visible = false;
+                monitorBtn.Text = "開始監控";
                 monitorBtn.Enabled = true;
                 monitorPeriodCombo.Enabled = true;
                 appCombo.Enabled = true;

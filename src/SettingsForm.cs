@@ -92,6 +92,8 @@ namespace GreenCalculator
             {
                 combineList.AddRange(foreGround);
             }
+            // Only the names are kept, so the processes are released here.
+            foreach (var p in processes) p.Dispose();
 
             // The filter is a case-insensitive substring match, and a blank filter keeps every
             // entry.
@@ -255,8 +257,10 @@ namespace GreenCalculator
 
         private void SettingsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form is hidden, so this instance and its fetched values
-            // are kept for reuse.
+            // A user's close is cancelled and the form is hidden, so this instance and its fetched
+            // values are kept for reuse. Application exit and shutdown let it close.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
             homeForm.Show();

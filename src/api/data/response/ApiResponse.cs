@@ -116,10 +116,10 @@ namespace GreenCalculator.api.data.response
         public Name name { get; set; }
         public TimeWorkload time_workload { get; set; }
         /// <summary>
-        /// Named params_ because params is a C# keyword. As written it binds only to a JSON key
-        /// "params_"; a key "params" would leave this null unless a JsonProperty attribute is
-        /// added.
+        /// Named params_ because params is a C# keyword; the attribute binds it to the JSON key
+        /// "params".
         /// </summary>
+        [Newtonsoft.Json.JsonProperty("params")]
         public Params params_ { get; set; }
         public Tdp tdp { get; set; }
     }

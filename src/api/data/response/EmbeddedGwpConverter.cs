@@ -37,8 +37,9 @@ namespace GreenCalculator.api.data.response
                 return obj.ToObject<EmbeddedGwp>();
             }
 
-            // Covers null, numbers, arrays and any other strings. Those are scalar tokens that the
-            // reader has already positioned on.
+            // Covers null, numbers, arrays and any other strings. An array is skipped through its
+            // closing bracket; Skip leaves the reader where it is on a scalar token.
+            reader.Skip();
             return null;
         }
 
