@@ -13,7 +13,6 @@ using GreenCalculator.api.data.response;
 using GreenCalculator.utils;
 using Newtonsoft.Json;
 using GreenCalculator.api.data.request;
-using static System.CodeDom.Compiler.CodeDomProvider;
 
 
 
@@ -663,7 +662,6 @@ namespace GreenCalculator
 
                     // 記錄目前 CPU 與碳排數據
                     int currentSecond = monitorElapsedSeconds;
-                    string unit = monitorPeriodCombo.Text;
 
                     chart1.Series["CPU 使用率"].Points.AddXY(currentSecond, cpuUsage);
                     chart1.Series["累計軟體碳排放(能源署)"].Points.AddXY(currentSecond, totalCarbon);
