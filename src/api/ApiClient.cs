@@ -130,23 +130,18 @@ namespace GreenCalculator.api
         /// </summary>
         public T PostWithSignature<T>(string url,string requestPath ,string jsonBody)
         {
-            var client = new ApiClient();
-
             // Unix seconds, for example 1700000000. The same string goes into both the signature
             // and the X-Timestamp header, so the two always match.
             string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
             string signature = GenerateSignature(timestamp, requestPath, jsonBody);
             WebHeaderCollection headers = new WebHeaderCollection();
-            headers.Add("X-Timestamp", "" + timestamp);
-            headers.Add("X-Signature", "" + signature);
-            T result = client.Post<T>(url, jsonBody, "application/json", headers);
-            return result;
+            headers.Add("X-Timestamp", timestamp);
+            headers.Add("X-Signature", signature);
+            return Post<T>(url, jsonBody, "application/json", headers);
         }
 
         public T GetWithSignature<T>(string url, string requestPath)
         {
-            var client = new ApiClient();
-
             string timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
             // GET requests sign an empty body, giving timestamp + "." + requestPath + ".".
             string signature = GenerateSignature(timestamp, requestPath, "");
@@ -154,10 +149,9 @@ namespace GreenCalculator.api
             System.Console.WriteLine("timestamp: "+timestamp);
             System.Console.WriteLine("signature: "+signature);
             WebHeaderCollection headers = new WebHeaderCollection();
-            headers.Add("X-Timestamp", "" + timestamp);
-            headers.Add("X-Signature", "" + signature);
-            T result = client.Get<T>(url, headers);
-            return result;
+            headers.Add("X-Timestamp", timestamp);
+            headers.Add("X-Signature", signature);
+            return Get<T>(url, headers);
         }
         /// <summary>
         /// HMAC-SHA256 keyed with the UTF-8 bytes of apiSecret. Returns 64 lowercase hex
