@@ -35,7 +35,7 @@ namespace GreenCalculator
             panel1 = new System.Windows.Forms.Panel();
             label5 = new System.Windows.Forms.Label();
             searchBox = new System.Windows.Forms.TextBox();
-            backendCheck = new System.Windows.Forms.CheckBox();
+            backgroundCheck = new System.Windows.Forms.CheckBox();
             textBox1 = new System.Windows.Forms.TextBox();
             label4 = new System.Windows.Forms.Label();
             label3 = new System.Windows.Forms.Label();
@@ -54,7 +54,7 @@ namespace GreenCalculator
             panel1.Controls.Add(backBtn);
             panel1.Controls.Add(label5);
             panel1.Controls.Add(searchBox);
-            panel1.Controls.Add(backendCheck);
+            panel1.Controls.Add(backgroundCheck);
             panel1.Controls.Add(textBox1);
             panel1.Controls.Add(label4);
             panel1.Controls.Add(label3);
@@ -88,17 +88,17 @@ namespace GreenCalculator
             searchBox.TabIndex = 71;
             searchBox.TextChanged += searchBox_TextChanged;
             // 
-            // backendCheck
+            // backgroundCheck
             // 
-            backendCheck.AutoSize = true;
-            backendCheck.Font = new System.Drawing.Font("微軟正黑體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 136);
-            backendCheck.Location = new System.Drawing.Point(192, 19);
-            backendCheck.Name = "backendCheck";
-            backendCheck.Size = new System.Drawing.Size(144, 27);
-            backendCheck.TabIndex = 70;
-            backendCheck.Text = "包含背景程式";
-            backendCheck.UseVisualStyleBackColor = true;
-            backendCheck.CheckedChanged += backendCheck_CheckedChanged;
+            backgroundCheck.AutoSize = true;
+            backgroundCheck.Font = new System.Drawing.Font("微軟正黑體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 136);
+            backgroundCheck.Location = new System.Drawing.Point(192, 19);
+            backgroundCheck.Name = "backgroundCheck";
+            backgroundCheck.Size = new System.Drawing.Size(144, 27);
+            backgroundCheck.TabIndex = 70;
+            backgroundCheck.Text = "包含背景程式";
+            backgroundCheck.UseVisualStyleBackColor = true;
+            backgroundCheck.CheckedChanged += backgroundCheck_CheckedChanged;
             // 
             // textBox1
             // 
@@ -277,7 +277,7 @@ namespace GreenCalculator
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.CheckBox backendCheck;
+        private System.Windows.Forms.CheckBox backgroundCheck;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox searchBox;
         private System.Windows.Forms.TextBox textBox1;

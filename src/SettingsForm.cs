@@ -69,7 +69,7 @@ namespace GreenCalculator
 
             // Foreground entries need both a window title and a handle, and show that title in
             // parentheses.
-            var foreGround = processes
+            var foreground = processes
                 .Where(p => !string.IsNullOrEmpty(p.MainWindowTitle) && p.MainWindowHandle != IntPtr.Zero)
                 .OrderBy(p => p.ProcessName).Select(p => p.ProcessName + " (" + p.MainWindowTitle + ")");
 
@@ -83,14 +83,14 @@ namespace GreenCalculator
 
             List<string> combineList = new List<string>();
 
-            if (backendCheck.Checked)
+            if (backgroundCheck.Checked)
             {
-                combineList.AddRange(foreGround);
+                combineList.AddRange(foreground);
                 combineList.AddRange(background);
             }
             else
             {
-                combineList.AddRange(foreGround);
+                combineList.AddRange(foreground);
             }
             // Only the names are kept, so the processes are released here.
             foreach (var p in processes) p.Dispose();
@@ -122,7 +122,7 @@ namespace GreenCalculator
             SetAppCombo(searchBox.Text);
         }
 
-        private void backendCheck_CheckedChanged(object sender, EventArgs e)
+        private void backgroundCheck_CheckedChanged(object sender, EventArgs e)
         {
             SetAppCombo(searchBox.Text);
         }

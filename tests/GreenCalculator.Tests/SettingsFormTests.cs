@@ -77,7 +77,7 @@ namespace GreenCalculator.Tests
                     string own = $"{process.Name} (1)";
                     Assert.DoesNotContain(own, apps.Items.Cast<string>());
 
-                    Find<CheckBox>(settings, "backendCheck").Checked = true;
+                    Find<CheckBox>(settings, "backgroundCheck").Checked = true;
                     Assert.Contains(own, apps.Items.Cast<string>());
                     Assert.True(apps.Items.Count > 1);
 
@@ -121,7 +121,7 @@ namespace GreenCalculator.Tests
                 var settings = OpenSettings(home);
                 var start = Find<Button>(settings, "monitorBtn");
                 Assert.True(PumpUntil(() => start.Enabled));
-                Find<CheckBox>(settings, "backendCheck").Checked = true;
+                Find<CheckBox>(settings, "backgroundCheck").Checked = true;
                 Find<TextBox>(settings, "searchBox").Text = app;
                 Find<ComboBox>(settings, "scopeCombo").SelectedItem = "整機";
                 Find<ComboBox>(settings, "monitorPeriodCombo").SelectedItem = "1分鐘";
