@@ -36,7 +36,7 @@ namespace GreenCalculator
             label5 = new System.Windows.Forms.Label();
             searchBox = new System.Windows.Forms.TextBox();
             backgroundCheck = new System.Windows.Forms.CheckBox();
-            textBox1 = new System.Windows.Forms.TextBox();
+            carbonIntensityBox = new System.Windows.Forms.TextBox();
             label4 = new System.Windows.Forms.Label();
             label3 = new System.Windows.Forms.Label();
             label1 = new System.Windows.Forms.Label();
@@ -55,7 +55,7 @@ namespace GreenCalculator
             panel1.Controls.Add(label5);
             panel1.Controls.Add(searchBox);
             panel1.Controls.Add(backgroundCheck);
-            panel1.Controls.Add(textBox1);
+            panel1.Controls.Add(carbonIntensityBox);
             panel1.Controls.Add(label4);
             panel1.Controls.Add(label3);
             panel1.Controls.Add(label1);
@@ -100,14 +100,14 @@ namespace GreenCalculator
             backgroundCheck.UseVisualStyleBackColor = true;
             backgroundCheck.CheckedChanged += backgroundCheck_CheckedChanged;
             // 
-            // textBox1
+            // carbonIntensityBox
             // 
-            textBox1.Font = new System.Drawing.Font("微軟正黑體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 136);
-            textBox1.Location = new System.Drawing.Point(192, 240);
-            textBox1.Name = "textBox1";
-            textBox1.Size = new System.Drawing.Size(174, 31);
-            textBox1.TabIndex = 69;
-            textBox1.Visible = false;
+            carbonIntensityBox.Font = new System.Drawing.Font("微軟正黑體", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 136);
+            carbonIntensityBox.Location = new System.Drawing.Point(192, 240);
+            carbonIntensityBox.Name = "carbonIntensityBox";
+            carbonIntensityBox.Size = new System.Drawing.Size(174, 31);
+            carbonIntensityBox.TabIndex = 69;
+            carbonIntensityBox.Visible = false;
             // 
             // label4
             // 
@@ -280,7 +280,7 @@ namespace GreenCalculator
         private System.Windows.Forms.CheckBox backgroundCheck;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox searchBox;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox carbonIntensityBox;
         private System.Windows.Forms.Label label4;
         private RoundButton backBtn;
     }

@@ -112,8 +112,8 @@ namespace GreenCalculator
         {
             // Text in the hidden box replaces the fetched intensity, and the data time then shows
             // the fixed label instead of a timestamp.
-            double cIntensity = textBox1.Text != "" ? double.Parse(textBox1.Text) : carbonIntensityHour;
-            string dataTime = textBox1.Text != "" ? "指定排碳系數" : providerUpdatedAt;
+            double cIntensity = carbonIntensityBox.Text != "" ? double.Parse(carbonIntensityBox.Text) : carbonIntensityHour;
+            string dataTime = carbonIntensityBox.Text != "" ? "指定排碳系數" : providerUpdatedAt;
             new MainForm(homeForm, appCombo.Text, cpuModel, comModel, scopeCombo.Text, monitorPeriodCombo.Text, cIntensity, dataTime, embedded, cpuEmbedded, finalEmbedded, lifeTime, tdp, averageW).ShowDialog();
         }
 
