@@ -238,7 +238,7 @@ namespace GreenCalculator
         }
 
         /// <summary>
-        /// 呼叫Electricty Maps API取得碳強度數據
+        /// 呼叫Electricity Maps API取得碳強度數據
         /// </summary>
         /// <returns></returns>
         private double GetCarbonIntensity()

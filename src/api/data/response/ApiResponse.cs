@@ -375,7 +375,7 @@ namespace GreenCalculator.api.data.response
 
 
 
-    // ResultAPI Carbon Intensit API
+    // ResultAPI Carbon Intensity API
 
     public class CarbonIntensityResponse
     {
